@@ -1,0 +1,7 @@
+/// <summary>
+/// Ally kinds; Shooter is the only value.
+/// </summary>
+public enum AllyType
+{
+    Shooter
+}

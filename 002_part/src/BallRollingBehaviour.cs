@@ -1,0 +1,26 @@
+using UnityEngine;
+
+
+
+public class BallRollingBehaviour : EnemyBehaviour
+{
+
+	void OnBecameInvisible ()
+	{
+		rigidbody.isKinematic = true;
+		if (deleteNext)
+			Destroy (this.gameObject);
+	}
+
+	void OnBecameVisible ()
+	{
+		deleteNext = true;
+		int easyness = (int)this.Easyness;
+		
+		rigidbody.isKinematic = false;
+		rigidbody.AddForce (force [easyness]);
+	}
+
+
+
+}

@@ -1,0 +1,14 @@
+/*
+ * Menu exception subtype with no extra members.
+ */
+using UnityEngine;
+
+public class MenuCommandNotDefinedException : MenuException {
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,14 @@
+/*
+ * Base for menu exceptions; it adds nothing to UnityException.
+ */
+using UnityEngine;
+
+public class MenuException : UnityException {
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

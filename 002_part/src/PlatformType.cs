@@ -1,7 +1,9 @@
 /// <summary>
-/// Platform surface kinds; ice is the only value.
+/// Platform surface kinds: ice, special and breakaway.
 /// </summary>
 public enum PlatformType
 {
-    ice
+    ice,
+    special,
+    breakaway
 }

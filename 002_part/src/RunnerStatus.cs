@@ -3,8 +3,8 @@
 /// </summary>
 public enum RunnerStatus
 {
-    HeroHealthy = 0,
-    HeroHit = HeroHealthy + 1,
+    HeroRunning = 0,
+    HeroHit = HeroRunning + 1,
     HeroFalling = HeroHit + 1,
     HeroDead = HeroFalling + 1,
 

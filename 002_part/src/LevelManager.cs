@@ -68,7 +68,7 @@ public class LevelManager : MonoBehaviour
 		newScreenOpened = true;
 		float gameTime = this.currentTime;
 		int level = (int)currentLevel;
-		string playerName = PlayerPrefs.GetString("CurrentPlayer");
+		string playerName = PlayerPrefs.GetString("CurrentProfile");
 		float[] highScores = PlayerPrefsX.GetFloatArray (playerName);
 		ArrayList  list = new ArrayList(highScores);
 		

@@ -22,7 +22,7 @@ public class LevelMenu : AbstractMenu
 
         Rect buttonShape = new Rect(startX, startY, menuButtonWidth, menuButtonHeight);
 
-        string currentPlayer = PlayerPrefs.GetString("CurrentPlayer");
+        string currentPlayer = PlayerPrefs.GetString("CurrentProfile");
         
         // Times are stored per player, with array index i belonging to button i; a missing entry
         // or float.MaxValue is shown as a new challenge.

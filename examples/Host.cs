@@ -23,6 +23,7 @@ public static class Host
     {
         Engine.buildScene = Scenes.Build;
         Engine.quit = false;
+        Engine.frames = 0;
         Input.held.Clear();
         Engine.Load(0);
     }

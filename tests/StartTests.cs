@@ -20,6 +20,13 @@ public static class Play
             Host.Do(line);
     }
 
+    /// <summary>Loads scene n and runs the frame in which its objects start.</summary>
+    public static void Level(int n)
+    {
+        Start();
+        Do("load " + n, "wait 0.02");
+    }
+
     public static T Find<T>() where T : Component
     {
         return (T)UnityEngine.Object.FindSceneObjectsOfType(typeof(T)).FirstOrDefault();

@@ -66,7 +66,7 @@ public class LevelManager : MonoBehaviour
 		
 
 		newScreenOpened = true;
-		float gameTime = this.currentTime;
+		float gameTime = this.screenTime;
 		int level = (int)currentLevel;
 		string playerName = PlayerPrefs.GetString("CurrentProfile");
 		float[] highScores = PlayerPrefsX.GetFloatArray (playerName);

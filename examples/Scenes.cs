@@ -1,6 +1,6 @@
 // The example host's scenes, built in code where Unity would load its scene files: 0 the menu,
-// 1 to 3 the levels and 4 the sample level. Art is blank placeholders with names; values are the
-// host's choice.
+// 1 to 3 the levels, 4 the sample level and 5 the helper library's example. Art is blank
+// placeholders with names; values are the host's choice.
 using UnityEngine;
 
 public static class Scenes
@@ -9,6 +9,8 @@ public static class Scenes
     {
         if (scene == 0)
             Menu();
+        else if (scene == 5)
+            new GameObject("Scores").AddComponent<ScoreMenu>();
         else
             Level(scene);
     }

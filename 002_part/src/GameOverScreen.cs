@@ -29,13 +29,13 @@ public class GameOverScreen : AbstractScreen
     /// <summary>
     /// Sets a 200 by 250 area in the bottom-right corner for the result image.
     /// </summary>
-    private Rect imageSpace = new Rect(
-        Screen.width - 200, Screen.height - 250, 200, 250);
+    private Rect imageSpace;
 
     private Rect messageBox;
 
     private void Start()
     {
+        imageSpace = new Rect(Screen.width - 200, Screen.height - 250, 200, 250);
         int messageWidth = (int)(Screen.width * percentageOfWidth);
         // With an 800-pixel-wide screen and percentageOfWidth 0.5, the box is 400 wide and starts
         // at x 200.

@@ -7,8 +7,8 @@ public class LevelManager : MonoBehaviour
 	public  Texture FogOfRun;
 	public GUISkin gameTheme;
 	public RunnerBehaviour runner;
-	Rect fullScreen = new Rect (0, 0, Screen.width, Screen.height);
-	Rect squareScreen = new Rect (Screen.height, 0, Screen.width-Screen.height, Screen.height);
+	Rect fullScreen;
+	Rect squareScreen;
 		
 
 	private decimal distanceRan;
@@ -53,6 +53,8 @@ public class LevelManager : MonoBehaviour
 
 	public void LevelStart(){
 		startTime = Time.time;
+		fullScreen = new Rect (0, 0, Screen.width, Screen.height);
+		squareScreen = new Rect (Screen.height, 0, Screen.width-Screen.height, Screen.height);
 	}
 
 	private void LevelRestart(){

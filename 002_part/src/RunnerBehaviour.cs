@@ -130,14 +130,14 @@ public class RunnerBehaviour : MonoBehaviour
 
 
 
-		if (transform.position.y < -3) {
+		if (transform.position.y < -3 && status != RunnerStatus.LevelFail) {
 			status = RunnerStatus.HeroFalling;
 			
 			renderer.material = runnerMaterial [(int)status];
 
 		}
 
-		if (this.transform.position.y < -4) {
+		if (this.transform.position.y < -4 && status != RunnerStatus.LevelFail) {
 					
 			status = RunnerStatus.HeroDead;
 			Invoke ("KillRunner", 2);

@@ -15,7 +15,7 @@ public class AbstractMenu : AbstractScreen{
 	//Utility Functions
 	protected AbstractButton CreateButton(string buttonType, string tooltip, string text, Texture image, int startX, int startY, int buttonWidth, int buttonHeight) {
 		// buttonType must name a ScriptableObject subclass of AbstractButton, or the cast fails.
-		AbstractButton newButton = (AbstractButton) (AbstractButton) ScriptableObject.CreateInstance(buttonType);
+		AbstractButton newButton = (AbstractButton) ScriptableObject.CreateInstance(buttonType);
 		newButton.Text 		 = text;
 		newButton.ToolTip 	 = tooltip;
 		newButton.Image 	 = image;

@@ -54,14 +54,6 @@ public class LevelLoader:MonoBehaviour{
 	/// leaving 3 units of empty space.
 	/// </summary>
 	protected GameObject InstantiatePlatform(GameObject previousPlatform, Vector3 relativePosition, Vector3 scale) {
-		float x = previousPlatform.transform.position.x;
-		x += previousPlatform.transform.localScale.x;
-		float y = previousPlatform.transform.position.y;
-		float z = previousPlatform.transform.position.z;
-		float newX = x + relativePosition.x;
-		float newY = y + relativePosition.y;
-		float newZ = z + relativePosition.z;
-		
 		GameObject newPlatform = (GameObject)Instantiate(platform, previousPlatform.transform.position, Quaternion.identity);
 		
 		newPlatform.transform.localScale = scale;
@@ -108,8 +100,7 @@ public class LevelLoader:MonoBehaviour{
 	/// order, and a missing entry throws.
 	/// </summary>
 	protected GameObject SelectEnemyType(EnemyType et){
-		int aux = (int)et;
-		return enemyList[aux]; 
+		return enemyList[(int)et]; 
 	}
 	
 	/// <summary>
@@ -126,16 +117,14 @@ public class LevelLoader:MonoBehaviour{
 		float newY = y + platform.transform.localScale.y + 1;
 		float newZ = z;
 		
-		GameObject aux = SelectEnemyType(et);
-		GameObject newEnemy = (GameObject)Instantiate(aux, new Vector3(newX,newY,newZ), Quaternion.identity);
+		GameObject newEnemy = (GameObject)Instantiate(SelectEnemyType(et), new Vector3(newX,newY,newZ), Quaternion.identity);
 
 		return newEnemy;
 	}
 	
 	
 	private GameObject SelectAllyType(AllyType at){
-		int aux = (int)at;
-		return allyList[aux];
+		return allyList[(int)at];
 	}
 	
 	protected GameObject InstanciateAlly(GameObject platform, AllyType at, float percentage){
@@ -147,8 +136,7 @@ public class LevelLoader:MonoBehaviour{
 		float newY = y + platform.transform.localScale.y + 1;
 		float newZ = z;
 
-		GameObject aux = SelectAllyType(at);
-		GameObject newAlly = (GameObject)Instantiate(aux, new Vector3(newX,newY,newZ), Quaternion.identity);
+		GameObject newAlly = (GameObject)Instantiate(SelectAllyType(at), new Vector3(newX,newY,newZ), Quaternion.identity);
 		
 		return newAlly;
 	}
@@ -184,7 +172,7 @@ public class LevelLoader:MonoBehaviour{
 
 		platform.AddComponent("FinalPlatformBehaviour");		
 		
-		LevelManager lm = (LevelManager) GetComponent<LevelManager>();
+		LevelManager lm = GetComponent<LevelManager>();
 		lm.LevelStart();
 
 		// Only this loader component is removed; the game object and the level it built stay.

@@ -3,13 +3,13 @@ using UnityEngine;
 public class AllyBehaviour : AbstractBehaviour
 {
 	public Vector3[] force;
-	private Difficulty d;
+	private Difficulty difficulty;
 
 
 
 	public Difficulty Easyness{
-		get{ return d;}
-		set{ d= value;}
+		get{ return difficulty;}
+		set{ difficulty= value;}
 	}
 	
 }

@@ -4,12 +4,12 @@ public class EnemyBehaviour : AbstractBehaviour
 {
 	public Vector3[] force;
 
-	private Difficulty d;
+	private Difficulty difficulty;
 	
 	
 	
 	public Difficulty Easyness{
-		get{ return d;}
-		set{ d= value;}
+		get{ return difficulty;}
+		set{ difficulty= value;}
 	}
 }

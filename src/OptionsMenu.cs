@@ -31,16 +31,16 @@ public class OptionsMenu : AbstractScreen
         clearPrefs = ScriptableObject.CreateInstance<AbstractButton>();
         // Controls stack at half the screen width: the text box at y 30 and this button at y 60,
         // both 100 wide and 20 high.
-        clearPrefs.Shape = new Rect(Screen.width / 2, 2 * 30, 2 * 50, 20);
+        clearPrefs.Shape = new Rect(Screen.width / 2, 60, 100, 20);
         clearPrefs.Text = "Clear All Prefs";
 
-        Rect newProfileTextBox = new Rect(Screen.width / 2, 30, 2 * 50, 20);
+        Rect newProfileTextBox = new Rect(Screen.width / 2, 30, 100, 20);
         addProfile = ScriptableObject.CreateInstance<TextBoxButton>();
         addProfile.Text = "Create Profile";
         addProfile.TextShape = newProfileTextBox;
         // Places the create button 1 pixel to the right of the text box, at the same height and 75
         // pixels wide.
-        addProfile.Shape = new Rect(newProfileTextBox.x + newProfileTextBox.width + 1, newProfileTextBox.y, 50+25, newProfileTextBox.height);
+        addProfile.Shape = new Rect(newProfileTextBox.x + newProfileTextBox.width + 1, newProfileTextBox.y, 75, newProfileTextBox.height);
         
         populateProfileComboBox();
 
